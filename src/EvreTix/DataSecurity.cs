@@ -1,17 +1,20 @@
 using System;
+using System.Security.Cryptography;
 
 namespace EvreTix.Common
 {
     public class DataSecurity
     {
-        private static Random rnd = new Random();
+        private static RandomNumberGenerator rnd = RandomNumberGenerator.Create();
 
         public static string MakeRandomString(string pwdchars, int pwdlen)
         {
             string str = "";
+            byte[] b = new byte[pwdlen * 4];
+            rnd.GetBytes(b);
             for (int i = 0; i < pwdlen; i++)
             {
-                str += pwdchars[rnd.Next(pwdchars.Length)];
+                str += pwdchars[(int)(BitConverter.ToUInt32(b, i * 4) % pwdchars.Length)];
             }
             return str;
         }
