@@ -1,4 +1,4 @@
--- Stand-in for the Discuz! forum (PHP, not rebuilt here): the UCenter members table that the sync reads.
+-- Stand-in for the Discuz! forum (PHP, not rebuilt): its members table.
 DROP DATABASE IF EXISTS discuz;
 CREATE DATABASE discuz;
 CREATE TABLE discuz.cdb_uc_members (uid INT PRIMARY KEY, username TEXT, password TEXT, email TEXT, regip TEXT, regdate INT, salt TEXT);

@@ -21,7 +21,7 @@ public class ConvertDiscuzUser_Convert : System.Web.UI.Page
 
     }
 
-    private EvreTix.BLL.B_User ull = new EvreTix.BLL.B_User();
+    private EvreTix.BLL.B_User bll_user = new EvreTix.BLL.B_User();
 
     protected void Button1_Click(object sender, EventArgs e)
     {
@@ -58,10 +58,10 @@ public class ConvertDiscuzUser_Convert : System.Web.UI.Page
                 EvreTix.Model.M_UserInfo model = new EvreTix.Model.M_UserInfo();
 
 
-                if (!ull.IsExit(UserName))
+                if (!bll_user.IsExit(UserName))
                 {
                     //用户名不存在写入用户数据
-                    model = ull.GetUserIDByUserName(UserName);
+                    model = bll_user.GetUserIDByUserName(UserName);
                     model.UserName = UserName;
                     model.UserPwd = PassWord;
                     model.salt = PasswordSalt;
@@ -70,20 +70,20 @@ public class ConvertDiscuzUser_Convert : System.Web.UI.Page
                     model.CheckNum = EvreTix.Common.DataSecurity.MakeRandomString("abcdefghijklmnopqrstuvwxyz0123456789_", 10);
                     model.LastLoginIP = LastloginIp;
                     int ReturnUserID = 0;
-                    if (!ull.IsExit(UserName))
+                    if (!bll_user.IsExit(UserName))
                     {
-                        ReturnUserID = ull.Add(model);//添加用户信息
+                        ReturnUserID = bll_user.Add(model);//添加用户信息
                         EvreTix.Model.M_Uinfo model2 = new EvreTix.Model.M_Uinfo();
                         model2.FaceHeight = 0;
                         model2.FaceWidth = 0;
                         model2.UserFace = "~/Images/userface/noface.gif";
                         model2.UserId = ReturnUserID;
-                        ull.AddBase(model2);
+                        bll_user.AddBase(model2);
                     }
                     else
                     {
                         ReturnUserID = model.UserID;//存在时做修改
-                        ull.UpDateUser(model);
+                        bll_user.UpDateUser(model);
                     }
                 }
 
