@@ -10,11 +10,11 @@ namespace EvreTix.Common
         public static string MakeRandomString(string pwdchars, int pwdlen)
         {
             string str = "";
-            byte[] b = new byte[pwdlen * 4];
+            byte[] b = new byte[pwdlen * sizeof(uint)];
             rnd.GetBytes(b);
             for (int i = 0; i < pwdlen; i++)
             {
-                str += pwdchars[(int)(BitConverter.ToUInt32(b, i * 4) % pwdchars.Length)];
+                str += pwdchars[(int)(BitConverter.ToUInt32(b, i * sizeof(uint)) % pwdchars.Length)];
             }
             return str;
         }
